@@ -22,9 +22,9 @@ namespace Common
         public CommsType commsType;
         public string strAddress;
         public string port;
-        public string ipAddress_string;
-        public string ipSubnetMask;
-        public string ipGateway;
+        public string ipAddress_string = "";
+        public string ipSubnetMask = "";
+        public string ipGateway = "";
 
         public string log = "";
         public event userEvent onReceiveMsg;
@@ -353,7 +353,8 @@ namespace Common
 
         public void HandleCommand(string InMsg)
         {
-            received_msg.Add(rxMessage);
+            lock (received_msg)
+                received_msg.Add(rxMessage);
             rxMessage = "";
 
             if (onReceiveMsg != null)
