@@ -217,9 +217,10 @@ namespace Common
             }
 
             string[] first = new string[4] { "", "", "", "" };
-            names.CopyTo(0, first, 0, Math.Min(4, names.Count));
+            for (i = 0; i < names.Count && i < 4; i++)
+                first[i] = names[i].Substring(slot.SlotName.Length + 1);
             ctlSlots ctl = cur_scaler.ctlSlots_list[slot.index];
-            ctl.slot_type = slot.CardType;
+            ctl.slot_type = slot.CardType.Split(' ')[0];
             ctl.slot_in_out_name_1 = first[0];
             ctl.slot_in_out_name_2 = first[1];
             ctl.slot_in_out_name_3 = first[2];
