@@ -181,13 +181,15 @@ namespace Coriomax.Tests
             return s;
         }
 
-        // a window that is not shown opens no line: replies are handed to it as they come
+        // a window that is not shown opens no line: replies are handed to it one by one, as they come
         public static Scaler Feed(frmMain main, params string[] lines)
         {
             Scaler s = ScalerOf(main);
             foreach (string line in lines)
+            {
                 s.SaveData(line);
-            Ui.Call(main, "Update_Items");
+                Ui.Call(main, "Update_Items");
+            }
             return s;
         }
     }

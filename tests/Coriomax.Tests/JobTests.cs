@@ -78,23 +78,25 @@ namespace Coriomax.Tests
             using (frmMain main = App.Start("127.0.0.1:" + unit.Port))
             {
                 Scaler s = App.Ready(main);
-                frmOutputSetting frm = new frmOutputSetting(s) { Form_index = 2 };
-                frm.Show();
-                Assert.True(Ui.Pump(() => Ui.Get<bool>(frm, "bStart")));
-                Ui.Click(frm, "combInput_Click");
-                Ui.Get<ComboBox>(frm, "combInput").SelectedItem = "Cam2";
-                frm.source_name_Alias = "Wall3B";
-                Ui.Get<CheckBox>(frm, "chkBlack").Checked = true;
-                Ui.Get<CheckBox>(frm, "chkAllOutput").Checked = true;
-                Ui.Click(frm, "btnReset_Click");
-                Ui.Click(frm, "btnOK_Click");
+                using (frmOutputSetting frm = new frmOutputSetting(s) { Form_index = 2 })
+                {
+                    frm.Show();
+                    Assert.True(Ui.Pump(() => Ui.Get<bool>(frm, "bStart")));
+                    Ui.Click(frm, "combInput_Click");
+                    Ui.Get<ComboBox>(frm, "combInput").SelectedItem = "Cam2";
+                    frm.source_name_Alias = "Wall3B";
+                    Ui.Get<CheckBox>(frm, "chkBlack").Checked = true;
+                    Ui.Get<CheckBox>(frm, "chkAllOutput").Checked = true;
+                    Ui.Click(frm, "btnReset_Click");
+                    Ui.Click(frm, "btnOK_Click");
 
-                Assert.True(unit.Got("Slot1.Out3.hdbaseset.reset()"));
-                Assert.True(unit.Got("Cam2>Slot1.Out3"));
-                Assert.True(unit.Got("Slot1.Out3.Alias=Wall3B"));
-                Assert.True(unit.Got("Slot1.Out3.ColourScale=Black"));
-                Assert.True(unit.Got("Slot2.Out2.RawMatrixSwitch = Off"));
-                Assert.True(Ui.Pump(() => s.Output_list[2].Alias_name == "Wall3B" && s.Output_list[2].connected_to_input_idx == 1));
+                    Assert.True(unit.Got("Slot1.Out3.hdbaseset.reset()"));
+                    Assert.True(unit.Got("Cam2>Slot1.Out3"));
+                    Assert.True(unit.Got("Slot1.Out3.Alias=Wall3B"));
+                    Assert.True(unit.Got("Slot1.Out3.ColourScale=Black"));
+                    Assert.True(unit.Got("Slot2.Out2.RawMatrixSwitch = Off"));
+                    Assert.True(Ui.Pump(() => s.Output_list[2].Alias_name == "Wall3B" && s.Output_list[2].connected_to_input_idx == 1));
+                }
             }
         }
 
@@ -105,19 +107,21 @@ namespace Coriomax.Tests
             using (frmMain main = App.Start("127.0.0.1:" + unit.Port))
             {
                 Scaler s = App.Ready(main);
-                frmResolutionEdit frm = new frmResolutionEdit(s, 4, s.Output_list[4].Resolution, false, false);
-                frm.Show();
-                ListBox list = Ui.Get<ListBox>(frm, "lstRes");
-                Assert.True(Ui.Pump(() => list.Items.Count == 4));
-                list.SelectedItem = "1280x720p50";
-                Ui.Click(frm, "btnOK_Click");
-                Assert.True(unit.Got("Slot2.Out1.Resolution=1280x720p50"));
-                Assert.True(Ui.Pump(() => s.Output_list[4].Resolution == "1280x720p50"));
+                using (frmResolutionEdit frm = new frmResolutionEdit(s, 4, s.Output_list[4].Resolution, false, false))
+                {
+                    frm.Show();
+                    ListBox list = Ui.Get<ListBox>(frm, "lstRes");
+                    Assert.True(Ui.Pump(() => list.Items.Count == 4));
+                    list.SelectedItem = "1280x720p50";
+                    Ui.Click(frm, "btnOK_Click");
+                    Assert.True(unit.Got("Slot2.Out1.Resolution=1280x720p50"));
+                    Assert.True(Ui.Pump(() => s.Output_list[4].Resolution == "1280x720p50"));
 
-                frmResolutionEdit mon = new frmResolutionEdit(s, 0, s.Mon_List[0].Resolution, true, false);
-                mon.Show();
-                Assert.True(Ui.Pump(() => Ui.Get<ListBox>(mon, "lstRes").Items.Count == 3));
-                mon.Close();
+                    frmResolutionEdit mon = new frmResolutionEdit(s, 0, s.Mon_List[0].Resolution, true, false);
+                    mon.Show();
+                    Assert.True(Ui.Pump(() => Ui.Get<ListBox>(mon, "lstRes").Items.Count == 3));
+                    mon.Close();
+                }
             }
         }
 
@@ -128,18 +132,22 @@ namespace Coriomax.Tests
             using (frmMain main = App.Start("127.0.0.1:" + unit.Port))
             {
                 Scaler s = App.Ready(main);
-                frmAudioChInfo frm = new frmAudioChInfo(s, 0, false);
-                frm.AudCHA = "Slot3.In3.AudInA";
-                frm.AudCHB = "Cam2.AudInB";
-                Ui.Click(frm, "btnOK_Click");
-                Assert.True(unit.Got("Slot1.Out1.AudOutA=Slot3.In3.AudInA"));
-                Assert.True(unit.Got("Slot1.Out1.AudOutB=Cam2.AudInB"));
-                Assert.True(Ui.Pump(() => s.Output_list[0].AudCHB == "Slot1.In2.AudInB"));
+                using (frmAudioChInfo frm = new frmAudioChInfo(s, 0, false))
+                {
+                    frm.AudCHA = "Slot3.In3.AudInA";
+                    frm.AudCHB = "Cam2.AudInB";
+                    Ui.Click(frm, "btnOK_Click");
+                    Assert.True(unit.Got("Slot1.Out1.AudOutA=Slot3.In3.AudInA"));
+                    Assert.True(unit.Got("Slot1.Out1.AudOutB=Cam2.AudInB"));
+                    Assert.True(Ui.Pump(() => s.Output_list[0].AudCHB == "Slot1.In2.AudInB"));
 
-                frmAudioChInfo mon = new frmAudioChInfo(s, 0, true);
-                mon.AudCHA = "Slot3.In1.AudInA";
-                Ui.Click(mon, "btnOK_Click");
-                Assert.True(unit.Got("Slot4.Out1.AudOutA=Slot3.In1.AudInA"));
+                }
+                using (frmAudioChInfo mon = new frmAudioChInfo(s, 0, true))
+                {
+                    mon.AudCHA = "Slot3.In1.AudInA";
+                    Ui.Click(mon, "btnOK_Click");
+                    Assert.True(unit.Got("Slot4.Out1.AudOutA=Slot3.In1.AudInA"));
+                }
             }
         }
 
@@ -150,15 +158,17 @@ namespace Coriomax.Tests
             using (frmMain main = App.Start("127.0.0.1:" + unit.Port))
             {
                 Scaler s = App.Ready(main);
-                Monitorcard frm = new Monitorcard(s, 0);
-                frm.Show();
-                Assert.True(Ui.Pump(() => Ui.Get<bool>(frm, "bStart")));
-                frm.source_name_Alias = "MonOut2";
-                Ui.Get<ComboBox>(frm, "combAspect").SelectedItem = "4:3";
-                Ui.Click(frm, "btnOK_Click");
-                Assert.True(unit.Got("Slot4.Out1.Alias=MonOut2"));
-                Assert.True(unit.Got("Slot4.Out1.AspectChoice=4:3"));
-                Assert.True(Ui.Pump(() => s.Mon_List[0].Alias_name == "MonOut2" && s.Mon_List[0].Aspect.Trim() == "4:3"));
+                using (Monitorcard frm = new Monitorcard(s, 0))
+                {
+                    frm.Show();
+                    Assert.True(Ui.Pump(() => Ui.Get<bool>(frm, "bStart")));
+                    frm.source_name_Alias = "MonOut2";
+                    Ui.Get<ComboBox>(frm, "combAspect").SelectedItem = "4:3";
+                    Ui.Click(frm, "btnOK_Click");
+                    Assert.True(unit.Got("Slot4.Out1.Alias=MonOut2"));
+                    Assert.True(unit.Got("Slot4.Out1.AspectChoice=4:3"));
+                    Assert.True(Ui.Pump(() => s.Mon_List[0].Alias_name == "MonOut2" && s.Mon_List[0].Aspect.Trim() == "4:3"));
+                }
             }
         }
 
