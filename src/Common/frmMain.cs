@@ -50,7 +50,6 @@ namespace Common
             if (address.Length > 1)
                 int.TryParse(address[1], out cur_scaler.IP_Port);
             cur_scaler.port = clsGlobal.CommsAddress;
-            cur_scaler.strAddress = address[0];
             cur_scaler.open(address[0], clsGlobal.commsType);
 
             foreach (Scaler.slots slot in cur_scaler.Slots_list)

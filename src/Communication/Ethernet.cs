@@ -9,7 +9,6 @@ namespace Communication
     {
         private TcpClient client = null;
         private NetworkStream stream = null;
-        private Thread rxThread = null;
         private int port;
 
         public event onCommsDelegate onComms;
@@ -61,7 +60,7 @@ namespace Communication
         {
             if (stream == null)
                 return;
-            rxThread = new Thread(receive);
+            Thread rxThread = new Thread(receive);
             rxThread.IsBackground = true;
             rxThread.Start();
         }

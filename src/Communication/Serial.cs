@@ -6,7 +6,6 @@ namespace Communication
     public class Serial : IComms
     {
         private SerialPort serialPort = null;
-        private Thread rxThread = null;
 
         public event onCommsDelegate onComms;
 
@@ -44,7 +43,7 @@ namespace Communication
         // Mono raises no SerialPort.DataReceived, so the port is read on a thread
         public void start_receive()
         {
-            rxThread = new Thread(receive);
+            Thread rxThread = new Thread(receive);
             rxThread.IsBackground = true;
             rxThread.Start();
         }
