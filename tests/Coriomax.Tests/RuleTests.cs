@@ -70,6 +70,9 @@ namespace Coriomax.Tests
                 Assert.Equal(1, s.Output_list[0].connected_to_input_idx);
                 s.SaveData("Slot1.Out1.InsList = NULL");
                 Assert.Equal(-1, s.Output_list[0].connected_to_input_idx);
+
+                App.Feed(main, "Slot5.Cardtype = DVI 10-in,10-out", "Slot5.In3.Alias = ", "// Slot1.In2 > Slot1.Out1");
+                Assert.Equal(1, s.Output_list[0].connected_to_input_idx);
             }
         }
 
@@ -88,6 +91,11 @@ namespace Coriomax.Tests
                 Assert.False(s.Input_list[1].bStatus);
                 s.SaveData("Slot1.In2.Status = OK");
                 Assert.True(s.Input_list[1].bStatus);
+
+                App.Feed(main, "Slot5.Cardtype = DVI 10-in,10-out", "Slot5.In10.Status = INVALID", "Slot5.In10.Alias = Cam10", "Slot5.Out10.Resolution = 1280x720p60");
+                Assert.Equal(new[] { true, false }, new[] { s.Input_list[2].bStatus, s.Input_list[11].bStatus });
+                Assert.Equal(new[] { "Input", "Cam10" }, new[] { s.Input_list[2].Alias_name, s.Input_list[11].Alias_name });
+                Assert.Equal("1280x720p60", s.Output_list[11].Resolution);
             }
         }
 
@@ -200,7 +208,7 @@ namespace Coriomax.Tests
             Scaler s = new Scaler();
             int raised = 0;
             s.onReceiveMsg += () => raised++;
-            foreach (char c in "Slot1.Status = OK\r\n\r\nSlot2\r\n")
+            foreach (char c in "Slot1.Status = OK\r\n// Log: booted\r\n\r\nSlot2\r\n")
                 Ui.Call(s, "onComms", c);
             Assert.Equal(new[] { "Slot1.Status = OK\r", "\nSlot2\r" }, s.received_msg);
             Assert.Equal(2, raised);
@@ -211,7 +219,12 @@ namespace Coriomax.Tests
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
-            Scaler s = new Scaler { IP_Port = ((IPEndPoint)listener.LocalEndpoint).Port };
+            TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+            closed.Start();
+            Scaler s = new Scaler { IP_Port = ((IPEndPoint)closed.LocalEndpoint).Port };
+            closed.Stop();
+            Assert.False(s.open("127.0.0.1", (int)Scaler.CommsType.ETHERNET));
+            s.IP_Port = ((IPEndPoint)listener.LocalEndpoint).Port;
             Assert.True(s.open("127.0.0.1", (int)Scaler.CommsType.ETHERNET));
             using (TcpClient unit = listener.AcceptTcpClient())
             {

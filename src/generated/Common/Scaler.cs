@@ -2,6 +2,7 @@ using Communication;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Common
@@ -231,7 +232,11 @@ namespace Common
                         break;
                     case (int)CommsType.ETHERNET:
                         comms = new Ethernet(IP_Port);
-                        comms.open(strAddress);
+                        if (!comms.open(strAddress))
+                        {
+                            comms = null;
+                            return false;
+                        }
                         comms.onComms += new onCommsDelegate(onComms);
                         comms.start_receive();
 
@@ -262,7 +267,10 @@ namespace Common
             if (c == '\r')
             {
                 if (rxMessage.Contains("// Log:"))
+                {
+                    rxMessage = "";
                     return;
+                }
                 if (rxMessage.Length <= 2)
                     rxMessage = "";
                 else
@@ -390,7 +398,7 @@ namespace Common
                         }
                         else
                             foreach (ctlInput input in Input_list)
-                                if (tempstring[0].IndexOf(input.Fixed_Name, StringComparison.OrdinalIgnoreCase) >= 0 | tempstring[0].IndexOf(input.Alias_name, StringComparison.OrdinalIgnoreCase) >= 0)
+                                if (LookingString(tempstring[0], input.Fixed_Name, input.Alias_name))
                                 {
                                     output.connected_to_input_idx = input.input_index;
                                     output.bTaken = true;
@@ -541,7 +549,7 @@ namespace Common
                 {
                     foreach (ctlInput input in Input_list)
                     {
-                        if (tempstring[0].Contains(input.Fixed_Name) | tempstring[0].Contains(input.input_name))
+                        if (LookingString(tempstring[0], input.Fixed_Name, input.input_name))
                         {
                             input.Alias_name = tempstring[1];
                             return;
@@ -550,7 +558,7 @@ namespace Common
 
                     foreach (ctlOutput output in Output_list)
                     {
-                        if (tempstring[0].Contains(output.Fixed_Name) | tempstring[0].Contains(output.output_name))
+                        if (LookingString(tempstring[0], output.Fixed_Name, output.output_name))
                         {
                             output.Alias_name = tempstring[1];
                             return;
@@ -866,7 +874,7 @@ namespace Common
                 {
                     foreach (ctlOutput output in Output_list)
                     {
-                        if (tempstring[0].Contains(output.Fixed_Name))
+                        if (LookingString(tempstring[0], output.Fixed_Name, ""))
                         {
                             if (tempstring[1].IndexOf("None", StringComparison.OrdinalIgnoreCase) >= 0)
                                 output.DisplayType = "Unknown";
@@ -902,7 +910,7 @@ namespace Common
                 {
                     foreach (ctlOutput output in Output_list)
                     {
-                        if ((tempstring[0].Contains(output.Fixed_Name) | tempstring[0].Contains(output.Alias_name)))
+                        if (LookingString(tempstring[0], output.Fixed_Name, output.Alias_name))
                         {
                             output.AudCHA = tempstring[1].Trim();
                             bfound = true;
@@ -957,7 +965,7 @@ namespace Common
                 {
                     foreach (ctlOutput output in Output_list)
                     {
-                        if (tempstring[0].Contains(output.Fixed_Name))
+                        if (LookingString(tempstring[0], output.Fixed_Name, ""))
                         {
                             output.AudCHB = tempstring[1].Trim();
                             break;
@@ -989,7 +997,7 @@ namespace Common
                 {
                     foreach (ctlOutput output in Output_list)
                     {
-                        if (tempstring[0].Contains(output.Fixed_Name))
+                        if (LookingString(tempstring[0], output.Fixed_Name, ""))
                         {
                             output.AudCHC = tempstring[1].Trim();
                             break;
@@ -1021,7 +1029,7 @@ namespace Common
                 {
                     foreach (ctlOutput output in Output_list)
                     {
-                        if (tempstring[0].Contains(output.Fixed_Name))
+                        if (LookingString(tempstring[0], output.Fixed_Name, ""))
                         {
                             output.AudCHD = tempstring[1].Trim();
                             break;
@@ -1215,7 +1223,7 @@ namespace Common
 
                     foreach (ctlOutput output in Output_list)
                     {
-                        if ((msg.Contains(output.Fixed_Name) | msg.Contains(output.Alias_name)))
+                        if (LookingString(msg, output.Fixed_Name, output.Alias_name))
                         {
                             output.Aspect = tempstring[1].Trim();
                             return;
@@ -1441,7 +1449,7 @@ namespace Common
                     {
                         foreach (ctlInput input in Input_list)
                         {
-                            if (tempstring[0].Contains(input.Fixed_Name))
+                            if (LookingString(tempstring[0], input.Fixed_Name, ""))
                             {
                                 input.AFVChoiceA = tempstring[1].Trim();
                                 return;
@@ -1463,7 +1471,7 @@ namespace Common
                     {
                         foreach (ctlInput input in Input_list)
                         {
-                            if (tempstring[0].Contains(input.Fixed_Name))
+                            if (LookingString(tempstring[0], input.Fixed_Name, ""))
                             {
                                 input.AFVChoiceB = tempstring[1].Trim();
                                 return;
@@ -1485,7 +1493,7 @@ namespace Common
                     {
                         foreach (ctlInput input in Input_list)
                         {
-                            if (tempstring[0].Contains(input.Fixed_Name))
+                            if (LookingString(tempstring[0], input.Fixed_Name, ""))
                             {
                                 input.AFVChoiceC = tempstring[1].Trim();
                                 return;
@@ -1507,7 +1515,7 @@ namespace Common
                     {
                         foreach (ctlInput input in Input_list)
                         {
-                            if (tempstring[0].Contains(input.Fixed_Name))
+                            if (LookingString(tempstring[0], input.Fixed_Name, ""))
                             {
                                 input.AFVChoiceD = tempstring[1].Trim();
                                 return;
@@ -1768,7 +1776,7 @@ namespace Common
                     {
                         foreach (ctlInput input in Input_list)
                         {
-                            if (tempstring[0].Contains(input.Fixed_Name) | tempstring[0].Contains(input.Alias_name))
+                            if (LookingString(tempstring[0], input.Fixed_Name, input.Alias_name))
                             {
                                 if (tempstring[0].Contains("ViewPosCode"))
                                     input.PosCode = tempstring[1].Trim();
@@ -1780,7 +1788,7 @@ namespace Common
 
                         foreach (ctlOutput output in Output_list)
                         {
-                            if (tempstring[0].Contains(output.Fixed_Name) | tempstring[0].Contains(output.Alias_name))
+                            if (LookingString(tempstring[0], output.Fixed_Name, output.Alias_name))
                             {
                                 if (tempstring[0].Contains("ViewPosCode"))
                                     output.PosCode = tempstring[1].Trim();
@@ -1935,9 +1943,9 @@ namespace Common
 
         private bool LookingString(string str_msg, string looking1, string looking2)
         {
-            if (str_msg.IndexOf(looking1, StringComparison.OrdinalIgnoreCase) >= 0)
+            if (looking1 != "" && Regex.IsMatch(str_msg, @"(?<!\w)" + Regex.Escape(looking1) + @"(?!\w)", RegexOptions.IgnoreCase))
                 return true;
-            if (str_msg.IndexOf(looking2, StringComparison.OrdinalIgnoreCase) >= 0)
+            if (looking2 != "" && Regex.IsMatch(str_msg, @"(?<!\w)" + Regex.Escape(looking2) + @"(?!\w)", RegexOptions.IgnoreCase))
                 return true;
             return false;
         }
