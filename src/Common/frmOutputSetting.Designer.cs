@@ -68,7 +68,7 @@ namespace Common
         private System.Windows.Forms.CheckBox chkBlack;
         private System.Windows.Forms.Timer timerResUpdate;
         private System.Windows.Forms.Label lblWaiting;
-        private System.Windows.Forms.CheckBox chkDolby;
+        private System.Windows.Forms.CheckBox chkAudioBars;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.TextBox txtBlueGamma;
         private System.Windows.Forms.TextBox txtGreenGamma;
@@ -126,7 +126,7 @@ namespace Common
             this.chkBlack = new System.Windows.Forms.CheckBox();
             this.timerResUpdate = new System.Windows.Forms.Timer(this.components);
             this.lblWaiting = new System.Windows.Forms.Label();
-            this.chkDolby = new System.Windows.Forms.CheckBox();
+            this.chkAudioBars = new System.Windows.Forms.CheckBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.txtBlueGamma = new System.Windows.Forms.TextBox();
             this.txtGreenGamma = new System.Windows.Forms.TextBox();
@@ -529,15 +529,15 @@ namespace Common
             this.lblWaiting.Text = "Please wait ...";
             this.lblWaiting.Visible = false;
             // 
-            // chkDolby
+            // chkAudioBars
             // 
-            this.chkDolby.AutoSize = true;
-            this.chkDolby.Location = new System.Drawing.Point(365, 439);
-            this.chkDolby.Name = "chkDolby";
-            this.chkDolby.Size = new System.Drawing.Size(115, 17);
-            this.chkDolby.TabIndex = 79;
-            this.chkDolby.Text = "Monitor Audio Bars";
-            this.chkDolby.UseVisualStyleBackColor = true;
+            this.chkAudioBars.AutoSize = true;
+            this.chkAudioBars.Location = new System.Drawing.Point(365, 439);
+            this.chkAudioBars.Name = "chkAudioBars";
+            this.chkAudioBars.Size = new System.Drawing.Size(115, 17);
+            this.chkAudioBars.TabIndex = 79;
+            this.chkAudioBars.Text = "Monitor Audio Bars";
+            this.chkAudioBars.UseVisualStyleBackColor = true;
             // 
             // groupBox1
             // 
@@ -680,7 +680,7 @@ namespace Common
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.btnReset);
             this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.chkDolby);
+            this.Controls.Add(this.chkAudioBars);
             this.Controls.Add(this.lblWaiting);
             this.Controls.Add(this.chkBlack);
             this.Controls.Add(this.lblAnalogType);

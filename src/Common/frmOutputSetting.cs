@@ -229,14 +229,14 @@ namespace Common
         public frmOutputSetting(Scaler s)
         {
             InitializeComponent();
-            string[] stGenLock = new string[3] { "HoldOn","KeepOff","FollowSources" };
+            string[] stHDCPDownstream = new string[3] { "HoldOn","KeepOff","FollowSources" };
             string[] stDisplayType = new string[4] { "Monitor","Projector","Repeater","Unknown" };
-            string[] stRawSwitch_Removed = new string[2] { "Fade through Black","Freeze and Cut" };
+            string[] stRawSwitch = new string[2] { "Fade through Black","Freeze and Cut" };
             cur_scaler = s;
             this.combInput.Items.Add("NULL");
             this.combGenlockSrc.Items.Add("NULL");
             this.combDisplayType.Items.AddRange(stDisplayType);
-            this.combRawSwitch.Items.AddRange(stRawSwitch_Removed);
+            this.combRawSwitch.Items.AddRange(stRawSwitch);
             if (s.Output_list.Count > 0)
             {
                 foreach(ctlInput l in s.Input_list)
@@ -247,7 +247,7 @@ namespace Common
                 }
             }
 
-            this.combHDCPDownstream.Items.AddRange(stGenLock);
+            this.combHDCPDownstream.Items.AddRange(stHDCPDownstream);
         }
 
         #endregion
@@ -288,7 +288,7 @@ namespace Common
             if (this.bHDCP_DownChange)
                 cur_scaler.Add_Sending_Command(cur_scaler.Output_list[Form_idx].output_name + ".HDCP_Downstream=" + combHDCPDownstream.Text);
 
-            if (this.chkDolby.Checked)
+            if (this.chkAudioBars.Checked)
             {
                 if (cur_scaler.Output_list[Form_idx].audioBars == 0)
                 {
@@ -643,9 +643,9 @@ namespace Common
             else
                 combInput.SelectedIndex = 0;
             if (cur_scaler.Output_list[Form_idx].audioBars > 0)
-                chkDolby.Checked = true;
+                chkAudioBars.Checked = true;
             else
-                chkDolby.Checked = false;
+                chkAudioBars.Checked = false;
 
             bGenlock = GenLockEnabled;
             locksrc = GenLockSource;
