@@ -46,8 +46,6 @@ namespace Common
             InitializeComponent();
             this.cur_scaler = s;
             this.cur_out_index = out_index;
-            string[] gl_items = {"HoldOn", "KeepOff", "FollowSources"};
-            string[] dp_items = { "Monitor", "Projector", "Repeater", "Unknown" };
 
             combAnalogType.Items.AddRange(AnalogType);
             combDisplayType.Enabled = false;
@@ -98,7 +96,7 @@ namespace Common
         public string Resolution
         {
             get { return txtRes.Text; }
-            set { txtRes.Text = value.ToString(); }
+            set { txtRes.Text = value; }
         }
         public bool GenLockEnabled
         {
@@ -154,7 +152,7 @@ namespace Common
         public string DisplayType
         {
             get { return combDisplayType.Text; }
-            set { combDisplayType.Text = value.ToString(); }
+            set { combDisplayType.Text = value; }
         }
 
         public bool HDCPEnabled
@@ -490,8 +488,7 @@ namespace Common
         private bool AnalyAudCH(string received_string, ref string fixed_name, ref string other)
         {
             string[] items = received_string.Split('.');
-            int cnt = items.Length;
-            if (cnt >= 3)
+            if (items.Length >= 3)
             {
                 fixed_name = items[0] + "." + items[1];
                 other = items[2];

@@ -138,7 +138,7 @@ namespace Common
 
             if (isIPAddrChanged)
             {
-                MessageBox.Show("Your IP address has been changed to " + newIPAddr.ToString(), "IP Address has been edited!");
+                MessageBox.Show("Your IP address has been changed to " + newIPAddr, "IP Address has been edited!");
             }
 
             try

@@ -171,7 +171,7 @@ namespace Common
             }
             set
             {
-                txtRes.Text = value.ToString();
+                txtRes.Text = value;
             }
         }
 
@@ -183,7 +183,7 @@ namespace Common
             }
             set
             {
-                combDisplayType.Text = value.ToString();
+                combDisplayType.Text = value;
             }
         }
         #endregion
@@ -258,9 +258,7 @@ namespace Common
         private void btnOK_Click(object sender, EventArgs e)
         {
             string sel;
-            int source_ind = 0;
             string cmd;
-            string srctmp;
             if (chkResLocked.Checked)
                 cur_scaler.Output_list[Form_idx].bResLocked = true;
             else
@@ -320,9 +318,8 @@ namespace Common
                     {
                         if (cur_scaler.Input_list[i].Alias_name == sel)
                         {
-                            cur_scaler.Output_list[Form_idx].preview_to_input_idx = cur_scaler.Output_list[Form_idx].connected_to_input_idx = source_ind = i;
+                            cur_scaler.Output_list[Form_idx].preview_to_input_idx = cur_scaler.Output_list[Form_idx].connected_to_input_idx = i;
                             cur_scaler.Output_list[Form_idx].bTaken = true;
-                            srctmp = cur_scaler.Input_list[i].Fixed_Name;
                             cur_scaler.Add_Sending_Command(sel + ">" + cur_scaler.Output_list[Form_idx].output_name);
                             cur_scaler.SendNextCommand();
                         }
@@ -383,7 +380,6 @@ namespace Common
                     }
                     else
                     {
-                        string analogtype = cur_scaler.Output_list[Form_idx].AnalogType;
                         if (combAnalogType.Text.Contains("YUV"))
                         {
                             cmd = cur_scaler.Output_list[Form_idx].Fixed_Name + ".ColourScale=YUV";
@@ -564,7 +560,7 @@ namespace Common
             foreach (ctlInput f in cur_scaler.Input_list)
             {
                 if (f.Alias_name == AliasName)
-                    cur_scaler.SendMsg(f.Alias_name.ToString());
+                    cur_scaler.SendMsg(f.Alias_name);
             }
         }
 
@@ -921,12 +917,8 @@ namespace Common
 
         bool AnalyAudCH(string received_string, ref string fixed_name, ref string other)
         {
-            string[] tmps;
-            int ln;
-            string tmp = received_string;
-            tmps = tmp.Split('.');
-            ln = tmps.Length;
-            if (ln >= 3)
+            string[] tmps = received_string.Split('.');
+            if (tmps.Length >= 3)
             {
                 fixed_name = (tmps[0] + "." + tmps[1]);
                 other = tmps[2];
