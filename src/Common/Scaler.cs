@@ -337,7 +337,7 @@ namespace Common
         private void CreateAudioInOutList(int slot_idx)
         {
             int i = 0;
-            for (i = 0; i < 8; i++)
+            for (i = 0; i < AUDIO_CH_NUM; i++)
             {
                 AudioCard_input_info new_info = new AudioCard_input_info();
                 new_info.input_index = i;
@@ -347,7 +347,7 @@ namespace Common
                 this.AudioCardInput.Add(new_info);
             }
 
-            for (i = 0; i < 8; i++)
+            for (i = 0; i < AUDIO_CH_NUM; i++)
             {
                 AudioCard_output_info new_info = new AudioCard_output_info();
                 new_info.output_index = i;
@@ -429,7 +429,7 @@ namespace Common
                     {
                         if (this.LookingString(msg, input.Fixed_Name, input.Alias_name))
                         {
-                            if (msg.Contains("INVALID"))
+                            if (msg.Contains(clsGlobal.StatusINVALID))
                                 input.bStatus = false;
                             else
                                 input.bStatus = true;

@@ -28,7 +28,7 @@ namespace Common
         {
             InitializeComponent();
             lblAudioInput_Alias.Text = lbl_AudioInput + ".AES" + (src_idx + 1).ToString();  /*set alias to input source name*/
-            Audio_index = cardNo * 8 +src_idx;                /*keep track of input index*/
+            Audio_index = cardNo * Scaler.AUDIO_CH_NUM +src_idx;                /*keep track of input index*/
             X = START_X;  /*locate where the item is*/
             Y = START_Y + Audio_index * (this.Height + Y_SPACE);
         }

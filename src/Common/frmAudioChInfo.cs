@@ -182,7 +182,7 @@ namespace Common
             if (s.AudioCardInfo.Count > 0)
             {
                 int max = s.AudioCardInfo.Count;
-                for (i = 0; i < max * 8; i++)
+                for (i = 0; i < max * Scaler.AUDIO_CH_NUM; i++)
                 {
                     combCHA.Items.Add(s.AudioInput_list[i].Audio_in_fix_name);
                     combCHB.Items.Add(s.AudioInput_list[i].Audio_in_fix_name);

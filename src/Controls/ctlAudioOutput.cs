@@ -105,7 +105,7 @@ namespace Common
         {
             InitializeComponent();
             lblAudioOutput_Alias.Text = lbl_output + ".AES" + (src_idx + 1).ToString();
-            Audio_index = CardNo * 8 + src_idx; 
+            Audio_index = CardNo * Scaler.AUDIO_CH_NUM + src_idx; 
             
             this.X = START_X + this.Width + X_SPACE;
             this.Y = START_Y + Audio_index * (this.Height + Y_SPACE);   
