@@ -128,6 +128,8 @@ namespace Common
                 }
                 else
                 {
+                    bChange = false;
+                    Clear_AssignedWindowSource(OriAssignedName, true);
                     AssignedName = OriAssignedName;
                     combIn.Text = AssignedName;
                 }
