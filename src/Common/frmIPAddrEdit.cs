@@ -70,6 +70,8 @@ namespace Common
 
 
             }
+            else
+                cur_SubnetMask = txtSub1.Text + "." + txtSub2.Text + "." + txtSub3.Text + "." + txtSub4.Text;
 
             if (cur_scaler.ipGateway != "")
             {
@@ -85,6 +87,8 @@ namespace Common
                 catch
                 { }
             }
+            else
+                cur_Gateway = txtGateWay1.Text + "." + txtGateWay2.Text + "." + txtGateWay3.Text + "." + txtGateWay4.Text;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
