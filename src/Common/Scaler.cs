@@ -524,7 +524,7 @@ namespace Common
                 tempstring = msg.Split('=');
 
                 int port_val = 10001;
-                if (int.TryParse(tempstring[1], out port_val))
+                if (tempstring.Length > 1 && int.TryParse(tempstring[1], out port_val))
                     this.IP_Port = port_val;
                 return;
             }

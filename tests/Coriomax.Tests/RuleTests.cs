@@ -176,7 +176,7 @@ namespace Coriomax.Tests
             using (frmMain main = Window())
             {
                 Scaler s = App.Feed(main, "System.Comms.Ethernet.IP_Address = 127.0.0.7", "System.Comms.Ethernet.IP_Subnet_Mask = 255.255.0.0",
-                    "System.Comms.Ethernet.IP_Gateway = 127.0.0.254", "System.Comms.Ethernet.Command_Port = 10005", "System.Comms.Ethernet.Enabled = Off");
+                    "System.Comms.Ethernet.IP_Gateway = 127.0.0.254", "System.Comms.Ethernet.Command_Port = 10005", "System.Comms.Ethernet.Command_Port", "System.Comms.Ethernet.Enabled = Off");
                 Assert.Equal("127.0.0.7", s.ipAddress_string.Trim());
                 Assert.Equal("255.255.0.0", s.ipSubnetMask.Trim());
                 Assert.Equal("127.0.0.254", s.ipGateway.Trim());
