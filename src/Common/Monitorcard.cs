@@ -199,6 +199,7 @@ namespace Common
             frmResolutionEdit res = new frmResolutionEdit(cur_scaler, cur_out_index, Resolution,true,chkResLocked.Checked);
             res.FormClosed += EditRes_FormClosed;
             res.ShowDialog();
+            res.Dispose();
         }
 
         private void EditRes_FormClosed(object sender, FormClosedEventArgs e)
@@ -504,6 +505,7 @@ namespace Common
             cas.AudCHC = ConvertAudCHC();
             cas.AudCHD = ConvertAudCHD();
             cas.ShowDialog();               
+            cas.Dispose();
             
         }
 

@@ -245,6 +245,7 @@ namespace Common
                 return;
             frmOutputSetting frm = new frmOutputSetting(cur_scaler) { Form_index = idx };
             frm.ShowDialog(this);
+            frm.Dispose();
             pnlVideo.Invalidate();
         }
 
@@ -254,6 +255,7 @@ namespace Common
                 return;
             Monitorcard frm = new Monitorcard(cur_scaler, idx);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void Update_Status()
@@ -344,6 +346,7 @@ namespace Common
             cur_scaler.bRefreshEnabled = false;
             frmIPAddrEdit frm = new frmIPAddrEdit(cur_scaler);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
         #endregion
 

@@ -752,6 +752,7 @@ namespace Common
             frmResolutionEdit f = new frmResolutionEdit(cur_scaler, Form_idx, Resolution,false, chkResLocked.Checked);
             f.FormClosed += EditRes_FormClosed;
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void EditRes_FormClosed(object sender, FormClosedEventArgs e)
@@ -936,6 +937,7 @@ namespace Common
             frm.AudCHC = ConvertAudCHC();
             frm.AudCHD = ConvertAudCHD();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void combDisplayType_SelectedIndexChanged(object sender, EventArgs e)
