@@ -29,6 +29,8 @@ namespace Communication
             }
             catch
             {
+                if (client != null)
+                    client.Close();
                 client = null;
                 return false;
             }
@@ -40,6 +42,7 @@ namespace Communication
             {
                 client.Close();
                 client = null;
+                stream = null;
             }
         }
 
