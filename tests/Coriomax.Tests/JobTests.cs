@@ -168,6 +168,7 @@ namespace Coriomax.Tests
                     Assert.True(unit.Got("Slot4.Out1.Alias=MonOut2"));
                     Assert.True(unit.Got("Slot4.Out1.AspectChoice=4:3"));
                     Assert.True(Ui.Pump(() => s.Mon_List[0].Alias_name == "MonOut2" && s.Mon_List[0].Aspect.Trim() == "4:3"));
+                    Assert.True(Ui.WhileModal(() => Ui.Click(frm, "btnAudio_Click")).Single().IsDisposed);
                 }
             }
         }
@@ -181,6 +182,8 @@ namespace Coriomax.Tests
                 Scaler s = App.Ready(main);
                 s.SendMsg("System.Comms.Ethernet.IP_Address=127.0.0.9");
                 Assert.True(Ui.Pump(() => s.ipAddress_string.Trim() == "127.0.0.9"));
+                s.SendMsg("System.Comms.Ethernet.IP_Subnet_Mask=");
+                Assert.True(Ui.Pump(() => s.ipSubnetMask == ""));
 
                 List<Form> shown = Ui.WhileModal(() => Ui.Click(main, "mnuIPAddress_Click"), f =>
                 {
@@ -192,6 +195,7 @@ namespace Coriomax.Tests
                 });
                 Assert.IsType<frmIPAddrEdit>(shown.Single());
                 Assert.True(unit.Got("System.comms.ethernet.IP_Gateway= 127.0.0.254"));
+                Assert.False(unit.Got("System.comms.ethernet.IP_Subnet_Mask=...", 500));
                 Assert.True(unit.Got("System.comms.ethernet.Enabled=Off"));
                 Assert.True(Ui.Pump(() => !s.bEathnetEnable && s.ipGateway.Trim() == "127.0.0.254"));
                 Assert.True(s.bRefreshEnabled);
@@ -227,6 +231,15 @@ namespace Coriomax.Tests
                 Assert.NotEmpty(shown);
                 Assert.Equal("NULL", Ui.Get<ComboBox>(thumbs[5], "combIn").Text);
                 Assert.False(unit.Got("Cam1.ViewPosCode=34", 1500));
+
+                Assert.NotEmpty(Ui.WhileModal(() =>
+                {
+                    Ui.Set(thumbs[4], "bChange", true);
+                    Ui.Get<ComboBox>(thumbs[4], "combIn").SelectedItem = "Cam1";
+                }));
+                Assert.Equal("Cam2", Ui.Get<ComboBox>(thumbs[4], "combIn").Text);
+                Assert.True(s.Input_list[1].bThumbAssign);
+                Assert.False(unit.Got("Cam2.View=NULL", 1500));
             }
         }
 
@@ -241,11 +254,15 @@ namespace Coriomax.Tests
                 Ui.Call(output, "ctlOutput_MouseClick", output, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 Assert.True(output.bSelected);
 
-                Assert.IsType<frmOutputSetting>(Ui.WhileModal(() =>
-                    Ui.Call(output, "ctlOutput_MouseClick", output, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0))).Single());
+                Form shown = Ui.WhileModal(() =>
+                    Ui.Call(output, "ctlOutput_MouseClick", output, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0))).Single();
+                Assert.IsType<frmOutputSetting>(shown);
+                Assert.True(shown.IsDisposed);
                 ctlOutput mon = s.Mon_List[0];
-                Assert.IsType<Monitorcard>(Ui.WhileModal(() =>
-                    Ui.Call(mon, "ctlOutput_MouseClick", mon, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0))).Single());
+                shown = Ui.WhileModal(() =>
+                    Ui.Call(mon, "ctlOutput_MouseClick", mon, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0))).Single();
+                Assert.IsType<Monitorcard>(shown);
+                Assert.True(shown.IsDisposed);
             }
         }
     }
